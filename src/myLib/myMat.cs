@@ -9,6 +9,10 @@ namespace myLib
   [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
   internal struct myMat
   {
+    public int rows;
+    public int cols;
+    public unsafe double* data; // row-major, rows * cols
+
     /// <summary>
     /// Both members only forward their pointers to Module1.
     /// </summary>
