@@ -94,7 +94,10 @@ namespace Q1
             fout.WriteLine("相関係数," + Module1.jz);
             fout.WriteLine("決定係数," + Module1.jw);
 
-            new Plot().ShowDialog();
+            using (Plot plot = new Plot())
+            {
+                plot.ShowDialog();
+            }
         }
 
         /// <summary>

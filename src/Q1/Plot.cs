@@ -110,6 +110,17 @@ namespace Q1
             maxX1 = maxX + 0.1 * (maxX - minX);
             minY0 = minY - 0.1 * (maxY - minY);
             maxY1 = maxY + 0.1 * (maxY - minY);
+            // A single value is given one unit on either side, so xpos and ypos never divide by zero.
+            if (maxX1 == minX0)
+            {
+                minX0 = minX - 1;
+                maxX1 = maxX + 1;
+            }
+            if (maxY1 == minY0)
+            {
+                minY0 = minY - 1;
+                maxY1 = maxY + 1;
+            }
 
             // 目盛り長さ
             //
@@ -184,6 +195,12 @@ namespace Q1
             xi = pw / 2;
             g.DrawString(s, fo, brush,
                 (float)(xi - sz.Width * 0.5), sz.Height*0.5f);
+
+            brWhi.Dispose();
+            brush.Dispose();
+            fo.Dispose();
+            pnBk.Dispose();
+            g.Dispose();
         }
 
         private void buttonSave_Click(object sender, EventArgs e)
