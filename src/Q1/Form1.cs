@@ -25,8 +25,8 @@ namespace Q1
             delimiter[0] = ' ';
             delimiter[1] = '\t';
             delimiter[2] = ',';
-            delimiter[3]=(char)0x3000;
-            delimiter[4]=(char)0x2F;
+            delimiter[3]='\u3000';
+            delimiter[4]='/';
 
             string[] data = str.Split(delimiter);
             int i;
@@ -54,11 +54,11 @@ namespace Q1
         /// </summary>
         private unsafe void FromTCat(int j_k,out int j,out int k)
         {
-            int num = Module1.kf - Module1.km[Module1.kd - 1];
+            int start = Module1.kf - Module1.km[Module1.kd - 1];
             j = Module1.kd - 1;
-            while (j_k < num)
-                num -= Module1.km[--j];
-            k = j_k - num;
+            while (j_k < start)
+                start -= Module1.km[--j];
+            k = j_k - start;
         }
 
         /// <summary>
@@ -66,10 +66,10 @@ namespace Q1
         /// </summary>
         private unsafe int ToTCat(int j, int k)
         {
-            int num1 = 0;
+            int start = 0;
             while (j > 0)
-                num1 += Module1.km[--j];
-            return num1 + k;
+                start += Module1.km[--j];
+            return start + k;
         }
 
         private void buttonGO_Click(object sender, EventArgs e)
