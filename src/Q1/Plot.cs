@@ -87,10 +87,10 @@ namespace Q1
 
             // x,y の最大値と最小値
             //
-            maxX = *Module1.kb;
-            minX = *Module1.kb;
-            maxY = *Module1.jy;
-            minY = *Module1.jy;
+            maxX = Module1.kb[0];
+            minX = Module1.kb[0];
+            maxY = Module1.jy[0];
+            minY = Module1.jy[0];
             int i;
             for (i = 1; i < Module1.kj; ++i)
             {
@@ -160,26 +160,23 @@ namespace Q1
             //
             s = minY.ToString("F1");
             sz = g.MeasureString(s, fo);
-            double num = r;
             // Y labels are right-aligned 2r left of the frame and raised by 1.5r so they sit
             // roughly centred on their tick.
-            float yi = (float)(int)(x0 - num * 2);
+            float yi = (int)(x0 - r * 2);
             g.DrawString(s, fo, brush,
-                (float)(yi - sz.Width), (float)(ypos(minY) - (int)(num * 1.5))); // minY
+                yi - sz.Width, ypos(minY) - (int)(r * 1.5)); // minY
 
             s = maxY.ToString("F1");
             sz = g.MeasureString(s, fo);
-            num = r;
-            yi = (float)(int)(x0 - num * 2);
+            yi = (int)(x0 - r * 2);
             g.DrawString(s, fo, brush,
-                (float)(yi - sz.Width), (float)(ypos(maxY) - (int)(num * 1.5)));    // maxY
+                yi - sz.Width, ypos(maxY) - (int)(r * 1.5));    // maxY
 
             s = "Y-hat";
             sz = g.MeasureString(s, fo);
-            num = r;
-            yi = (float)(int)(x0 - num * 2);
+            yi = (int)(x0 - r * 2);
             g.DrawString(s, fo, brush,
-                (float)(yi - sz.Width), (float)(ypos((maxY + minY) * 0.5) - (int)(num * 1.5))); // (maxY+minY)/2
+                yi - sz.Width, ypos((maxY + minY) * 0.5) - (int)(r * 1.5)); // (maxY+minY)/2
 
             // データをプロット
             //
