@@ -104,17 +104,12 @@ public class __default {
   public static void FibonacciTransitions(StateSpace initialState, out StateSpace finalState)
   {
     finalState = new StateSpace();
-    BigInteger startIndex = BigInteger.Zero;
-    startIndex = initialState.dtor_i;
-    BigInteger n0 = BigInteger.Zero;
-    n0 = startIndex;
-    BigInteger myFibb1 = BigInteger.Zero;
-    myFibb1 = new BigInteger(0);
-    BigInteger myFibb2 = BigInteger.Zero;
-    myFibb2 = new BigInteger(1);
-    BigInteger fibb__s = BigInteger.Zero;
+    BigInteger startIndex = initialState.dtor_i;
+    BigInteger n0 = startIndex;
+    BigInteger myFibb1 = new BigInteger(0);
+    BigInteger myFibb2 = new BigInteger(1);
     // Seeded here so fibb__s already holds a value if the loop body never runs.
-    fibb__s = (myFibb1) + (myFibb2);
+    BigInteger fibb__s = (myFibb1) + (myFibb2);
     // Indices 0 and 1 are answered directly with a=0 and a=1, matching fibb(0) and fibb(1).
     if ((n0).Equals(new BigInteger(0))) {
       {
@@ -150,13 +145,9 @@ public class __default {
   }
   public static void Main()
   {
-    StateSpace _keep_init = new StateSpace();
-    _keep_init = __default.rho(new BigInteger(6));
-    StateSpace _keep_outcome = new StateSpace();
-    StateSpace transitionResult;
-    __default.FibonacciTransitions(_keep_init, out transitionResult);
-    _keep_outcome = transitionResult;
-    BigInteger _keep_finalValue = BigInteger.Zero;
-    _keep_finalValue = __default.pi(_keep_outcome);
+    StateSpace _keep_init = __default.rho(new BigInteger(6));
+    StateSpace _keep_outcome;
+    __default.FibonacciTransitions(_keep_init, out _keep_outcome);
+    BigInteger _keep_finalValue = __default.pi(_keep_outcome);
   }
 }
